@@ -1,0 +1,31 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.AspNetCore.Components.Web;
+
+namespace CytaTro.Components;
+
+/// <summary>
+/// The page around the app: Bootstrap's CSS from BootstrapBlazor, and Routes rendered interactively
+/// on the server.
+/// </summary>
+public class App : ComponentBase
+{
+    protected override void BuildRenderTree(RenderTreeBuilder __builder)
+    {
+        __builder.AddMarkupContent(0, "<!DOCTYPE html>\r\n");
+        __builder.OpenElement(1, "html");
+        __builder.OpenElement(2, "head");
+        __builder.AddMarkupContent(3, "<meta charset=\"utf-8\">\r\n<base href=\"/\">\r\n<link rel=\"stylesheet\" href=\"_content/BootstrapBlazor/css/bootstrap.blazor.bundle.min.css\">\r\n");
+        __builder.OpenComponent<HeadOutlet>(4);
+        __builder.AddComponentRenderMode(RenderMode.InteractiveServer);
+        __builder.CloseComponent();
+        __builder.CloseElement();
+        __builder.OpenElement(5, "body");
+        __builder.OpenComponent<Routes>(6);
+        __builder.AddComponentRenderMode(RenderMode.InteractiveServer);
+        __builder.CloseComponent();
+        __builder.AddMarkupContent(7, "\r\n<script src=\"_framework/blazor.web.js\"></script>");
+        __builder.CloseElement();
+        __builder.CloseElement();
+    }
+}

@@ -1,0 +1,68 @@
+using Bunit;
+using CytaTro.Components;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace CytaTro.Tests;
+
+public class ComponentTests : BunitContext
+{
+    static List<DorvolioMenuItem> Menu() =>
+        [new() { Text = "首页", Link = "/", SubItems = [new() { Text = "扫码", Link = "ScanBarcodeB" }] }];
+
+    [Fact]
+    public void BigButton_GoesToUrlInThisTabOrANewOne_AndNowhereWithoutUrl()
+    {
+        var nav = Services.GetRequiredService<NavigationManager>();
+        Render<BigButton>().Find("button").Click();
+        Assert.Equal("http://localhost/", nav.Uri);
+        Assert.Empty(JSInterop.Invocations);
+
+        Render<BigButton>(p => p.Add(c => c.Url, "ScanBarcodeB")).Find("button").Click();
+        Assert.Equal("http://localhost/ScanBarcodeB", nav.Uri);
+
+        JSInterop.Setup<object>("open", "tab", "_blank");
+        Render<BigButton>(p => p.Add(c => c.Url, "tab").Add(c => c.NewTab, true)).Find("button").Click();
+        Assert.Equal(["tab", "_blank"], JSInterop.VerifyInvoke("open").Arguments);
+        Assert.Equal("http://localhost/ScanBarcodeB", nav.Uri);
+    }
+
+    [Fact]
+    public void DorvolioMenu_RendersNestedItems_AndTheToggleShowsAndHidesThem()
+    {
+        var cut = Render<DorvolioMenu>(p => p.Add(c => c.Items, Menu()));
+        Assert.Equal(["首页", "扫码"], cut.FindAll("a.nav-link").Select(a => a.TextContent));
+        Assert.Single(cut.FindAll(".collapse"));
+        cut.Find("button.nav-toggler").Click();
+        Assert.Empty(cut.FindAll(".collapse"));
+        cut.Find("button.nav-toggler").Click();
+        Assert.Single(cut.FindAll(".collapse"));
+
+        Assert.Empty(Render<DorvolioMenu>().Markup);
+    }
+
+    [Theory]
+    [InlineData(null, 0, true)]
+    [InlineData(null, 1, true)]
+    [InlineData(null, 2, true)]
+    [InlineData("", 0, false)]
+    [InlineData("", 1, true)]
+    [InlineData("", 2, true)]
+    [InlineData("Admin", 0, false)]
+    [InlineData("Admin", 1, false)]
+    [InlineData("Admin", 2, true)]
+    public void DorvolioMenuAuthorize_ShowsTheMenuByRoles(string roles, int user, bool shown)
+    {
+        var auth = AddAuthorization();
+        if (user > 0)
+            auth.SetAuthorized("user");
+        if (user > 1)
+            auth.SetRoles("Admin");
+        var cut = Render<DorvolioMenuAuthorize>(p => p.Add(c => c.Roles, roles).Add(c => c.Items, Menu()));
+        Assert.Equal(shown, cut.FindAll("a.nav-link").Count == 2);
+    }
+
+    [Fact]
+    public void ComponentEmpty_RendersNothing() => Assert.Empty(Render<ComponentEmpty>().Markup);
+}
