@@ -1,5 +1,6 @@
 using Bunit;
 using CytaTro.Components;
+using CytaTro.Components.Pages;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
@@ -61,6 +62,22 @@ public class ComponentTests : BunitContext
             auth.SetRoles("Admin");
         var cut = Render<DorvolioMenuAuthorize>(p => p.Add(c => c.Roles, roles).Add(c => c.Items, Menu()));
         Assert.Equal(shown, cut.FindAll("a.nav-link").Count == 2);
+    }
+
+    [Fact]
+    public void ScanBarcode_SliderShowsItsValue_AndTheButtonsCallTheScanner()
+    {
+        JSInterop.Setup<string>("scanBarcode.start2").SetResult("Hello 123");
+        JSInterop.Setup<string>("scanBarcode.start").SetResult("ignored");
+        var cut = Render<ScanBarcode>();
+        cut.Find("input[type=range]").Input("42");
+        Assert.Equal("42", cut.Find("b").TextContent);
+
+        cut.FindAll("button").Single(b => b.TextContent == "启动扫码").Click();
+        cut.WaitForAssertion(() => Assert.Equal("Your name is: Hello 123", cut.Find("div > p").TextContent));
+        cut.FindAll("button").Single(b => b.TextContent == "码").Click();
+        JSInterop.VerifyInvoke("scanBarcode.start");
+        Assert.DoesNotContain("ignored", cut.Markup);
     }
 
     [Fact]

@@ -24,7 +24,7 @@ public class App : ComponentBase
         __builder.OpenComponent<Routes>(6);
         __builder.AddComponentRenderMode(RenderMode.InteractiveServer);
         __builder.CloseComponent();
-        __builder.AddMarkupContent(7, "\r\n<script src=\"_framework/blazor.web.js\"></script>");
+        __builder.AddMarkupContent(7, "\r\n<script src=\"lib/zxing/index.min.js\"></script>\r\n<script src=\"js/scanBarcode.js\"></script>\r\n<script src=\"_framework/blazor.web.js\"></script>");
         __builder.CloseElement();
         __builder.CloseElement();
     }
