@@ -23,9 +23,12 @@ public class ComponentTests : BunitContext
         Render<BigButton>(p => p.Add(c => c.Url, "ScanBarcodeB")).Find("button").Click();
         Assert.Equal("http://localhost/ScanBarcodeB", nav.Uri);
 
-        JSInterop.Setup<object>("open", "tab", "_blank");
+        JSInterop.SetupVoid("open", "tab", "_blank");
         Render<BigButton>(p => p.Add(c => c.Url, "tab").Add(c => c.NewTab, true)).Find("button").Click();
-        Assert.Equal(["tab", "_blank"], JSInterop.VerifyInvoke("open").Arguments);
+        var open = JSInterop.VerifyInvoke("open");
+        Assert.Equal(["tab", "_blank"], open.Arguments);
+        // window.open returns a Window, which can't come back as JSON; so the call asks for no result.
+        Assert.True(open.IsVoidResultInvocation);
         Assert.Equal("http://localhost/ScanBarcodeB", nav.Uri);
     }
 

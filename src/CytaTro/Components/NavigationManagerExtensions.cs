@@ -10,6 +10,6 @@ public static class NavigationManagerExtensions
     public static async void NavigateToNewTab(this IJSRuntime JsRuntime, string url)
     {
         if (JsRuntime != null)
-            await JsRuntime.InvokeAsync<object>("open", url, "_blank");
+            await JsRuntime.InvokeVoidAsync("open", url, "_blank");
     }
 }
