@@ -1,8 +1,13 @@
 using CytaTro.Components;
+using CytaTro.Stubs;
+using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.FileProviders;
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddRazorComponents().AddInteractiveServerComponents();
+builder.Services.AddCascadingAuthenticationState();
+builder.Services.AddAuthorizationCore();
+builder.Services.AddScoped<AuthenticationStateProvider, SignInStub>();
 
 var app = builder.Build();
 app.UseAntiforgery();

@@ -14,6 +14,7 @@ public class Routes : ComponentBase
         {
             __builder2.OpenComponent<RouteView>(3);
             __builder2.AddComponentParameter(4, "RouteData", routeData);
+            __builder2.AddComponentParameter(5, "DefaultLayout", typeof(MainLayout));
             __builder2.CloseComponent();
         }));
         __builder.CloseComponent();
