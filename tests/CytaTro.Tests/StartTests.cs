@@ -15,5 +15,7 @@ public class StartTests(WebApplicationFactory<Program> factory) : IClassFixture<
         Assert.Contains("Slider Value", await client.GetStringAsync("/ScanBarcodeB"));
         Assert.Contains("Bootstrap", await client.GetStringAsync("/_content/BootstrapBlazor/css/bootstrap.blazor.bundle.min.css"));
         Assert.Contains("Blazor", await client.GetStringAsync("/_framework/blazor.web.js"));
+        Assert.Contains("start2", await client.GetStringAsync("/js/scanBarcode.js"));
+        Assert.Contains("BrowserMultiFormatReader", await client.GetStringAsync("/lib/zxing/index.min.js"));
     }
 }
