@@ -16,15 +16,12 @@ public class App : ComponentBase
         __builder.OpenElement(1, "html");
         __builder.OpenElement(2, "head");
         __builder.AddMarkupContent(3, "<meta charset=\"utf-8\">\r\n<base href=\"/\">\r\n<link rel=\"stylesheet\" href=\"_content/BootstrapBlazor/css/bootstrap.blazor.bundle.min.css\">\r\n");
-        __builder.OpenComponent<HeadOutlet>(4);
-        __builder.AddComponentRenderMode(RenderMode.InteractiveServer);
-        __builder.CloseComponent();
         __builder.CloseElement();
-        __builder.OpenElement(5, "body");
-        __builder.OpenComponent<Routes>(6);
+        __builder.OpenElement(4, "body");
+        __builder.OpenComponent<Routes>(5);
         __builder.AddComponentRenderMode(RenderMode.InteractiveServer);
         __builder.CloseComponent();
-        __builder.AddMarkupContent(7, "\r\n<script src=\"lib/zxing/index.min.js\"></script>\r\n<script src=\"js/scanBarcode.js\"></script>\r\n<script src=\"_framework/blazor.web.js\"></script>");
+        __builder.AddMarkupContent(6, "\r\n<script src=\"lib/zxing/index.min.js\"></script>\r\n<script src=\"js/scanBarcode.js\"></script>\r\n<script src=\"_framework/blazor.web.js\"></script>");
         __builder.CloseElement();
         __builder.CloseElement();
     }
