@@ -74,8 +74,7 @@ public class ScanBarcode : ComponentBase
     /// </summary>
     public async void SayMyName()
     {
-        var B = await JsRuntime.InvokeAsync<string>("scanBarcode.start2");
-        strSayMyName = "Your name is: " + B;
+        strSayMyName = "Your name is: " + await JsRuntime.InvokeAsync<string>("scanBarcode.start2");
 
         // This explicit re-render is what shows the scan result.
         StateHasChanged();
