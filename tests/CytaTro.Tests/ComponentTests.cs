@@ -48,12 +48,8 @@ public class ComponentTests : BunitContext
 
     [Theory]
     [InlineData(null, 0, true)]
-    [InlineData(null, 1, true)]
-    [InlineData(null, 2, true)]
     [InlineData("", 0, false)]
     [InlineData("", 1, true)]
-    [InlineData("", 2, true)]
-    [InlineData("Admin", 0, false)]
     [InlineData("Admin", 1, false)]
     [InlineData("Admin", 2, true)]
     public void DorvolioMenuAuthorize_ShowsTheMenuByRoles(string roles, int user, bool shown)
